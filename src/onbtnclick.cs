@@ -22,7 +22,7 @@ public class onbtnclick : MonoBehaviour {
 		{
 			Debug.Log ("in settings btn");
 			
-			Application.LoadLevel("Settings");
+			Application.LoadLevel("setting");
 		}
 		
 		else if(name == "more")
