@@ -25,8 +25,6 @@ namespace UnityEngine
 			go.transform.localScale = from.transform.localScale;
 			return go;
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class Component : Object
@@ -57,12 +55,11 @@ namespace UnityEngine
 		public void Invoke(string method, float time) { Host.after(time, this, () => call(method), method); }
 		public void CancelInvoke(string method) { Host.cancel(this, method); }
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public void StartCoroutine(IEnumerator routine)
 		{
 			// The next step runs a frame later at the soonest.
 			if(routine.MoveNext())
 				Host.after(Math.Max(Time.deltaTime, (routine.Current as WaitForSeconds)?.seconds ?? 0), this, () => StartCoroutine(routine));
-			return new Coroutine();
 		}
 
 		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -99,7 +96,6 @@ namespace UnityEngine
 				Host.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive(bool value)
