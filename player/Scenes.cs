@@ -160,11 +160,11 @@ public static class Scenes {
 	{
 		obj("GameController").AddComponent<GameController>();
 		obj("StatusCheck").AddComponent<StatusCheck>();
-		var beep=obj("beep");
-		beep.AddComponent<AudioSource>().clip=clip("beep");
+		var beep=obj("beep").AddComponent<AudioSource>();
+		beep.clip=clip("beep");
 		// Playing on awake, as its editor settings had it.
-		beep.GetComponent<AudioSource>().Play();
-		beep.AddComponent<beepcontrol>();
+		beep.Play();
+		beep.gameObject.AddComponent<beepcontrol>();
 		var sounds=obj("soundcontroller");
 		sounds.AddComponent<AudioSource>();
 		var s=sounds.AddComponent<soundcontroller>();

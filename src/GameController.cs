@@ -10,7 +10,7 @@ public class GameController : MonoBehaviour {
 	public static int currentLevel,leveltoload;
 	public static int score,totalscore,moneyavailable,bonusscore,coinsearned;
 	public static int num_targets,num_jars;
-	public static int timer,time_to_complete=60;
+	public static int timer,time_to_complete;
 	public static int bowStrength;
 	public static bool gamePaused,LEVELCOMPLETE;
 
