@@ -43,7 +43,7 @@ static bool read(string s, out float f)
 	return float.TryParse(s,NumberStyles.Float,CultureInfo.InvariantCulture,out f);
 }
 
-// What is shown: each active GUITexture with its screen rect, GUIText with its text, and sprite.
+// What is shown: each active GUITexture with its screen rect and alpha, GUIText with its text, and sprite.
 static void screen()
 {
 	foreach(var go in Host.all)
@@ -54,7 +54,7 @@ static void screen()
 		var s=go.GetComponent<SpriteRenderer>();
 		var c=go.GetComponent<Collider>();
 		if(t!=null && t.enabled)
-			Console.WriteLine("gui "+go.name+" "+t.GetScreenRect());
+			Console.WriteLine("gui "+go.name+" "+t.GetScreenRect()+" alpha "+t.color.a);
 		if(go.guiText!=null && go.guiText.enabled)
 			Console.WriteLine("text "+go.name+" \""+go.guiText.text+"\"");
 		if(s!=null && s.enabled && s.sprite!=null)

@@ -186,7 +186,8 @@ public static class Scenes {
 			obj("bow"+i,bows).AddComponent<Renderer>();
 		bows.AddComponent<BowSwitcher>();
 		var fail=obj("LevelFailScript");
-		gui("lf_bg_black",fail);
+		// The page backgrounds fade in from clear.
+		gui("lf_bg_black",fail).color=new Color(1,1,1,0);
 		gui("lf_main",fail);
 		gui("tryagnbtn",fail);
 		gui("moregameslf",fail);
@@ -199,7 +200,7 @@ public static class Scenes {
 			text("coinsearned_text",b);
 			text("score_text",b);
 			text("totalscore_text",b);
-			gui("lc_bg_black",b);
+			gui("lc_bg_black",b).color=new Color(1,1,1,0);
 			gui("bonus_lc_bg",b);
 			gui("bonus_nextbtn",b);
 			b.AddComponent<BonusLevelComplete>();
@@ -210,7 +211,7 @@ public static class Scenes {
 			text("score_text",w);
 			text("totalscore_text",w);
 			gui("moregames_btn",w);
-			gui("lc_bg_black",w);
+			gui("lc_bg_black",w).color=new Color(1,1,1,0);
 			gui("lc_main",w);
 			gui("home_btn",w);
 			w.AddComponent<GameWin>();

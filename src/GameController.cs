@@ -13,10 +13,13 @@ public class GameController : MonoBehaviour {
 	public static int timer,time_to_complete;
 	public static int bowStrength;
 	public static bool gamePaused,LEVELCOMPLETE;
+	soundcontroller sounds;
 
 	// Use this for initialization
 	void Start () {
 		currentLevel=leveltoload;
+		// Retry on the fail scene reloads the level saved here.
+		PlayerPrefs.SetInt("CurrentLevel",currentLevel);
 		score=0;
 		bonusscore=0;
 		coinsearned=0;
@@ -28,6 +31,8 @@ public class GameController : MonoBehaviour {
 		// Above the 50 s that the survival levels last.
 		time_to_complete=60;
 		StartCoroutine(countTime());
+		sounds=GameObject.Find("soundcontroller").GetComponent<soundcontroller>();
+		GameObject.Find("soundcontrollerBG").GetComponent<soundcontrollerBG>().playBGSound();
 	}
 
 	IEnumerator countTime()
@@ -48,6 +53,7 @@ public class GameController : MonoBehaviour {
 
 		if(LEVELCOMPLETE)
 		{
+			sounds.levelcompletesoundd();
 			// Levels 4, 8 and 12 are the survival levels, which the bonus page ends.
 			if(currentLevel==4 || currentLevel==8 || currentLevel==12)
 			{
@@ -65,6 +71,7 @@ public class GameController : MonoBehaviour {
 		}
 		else if(timer>=time_to_complete)
 		{
+			sounds.levelfailsoundd();
 			LevelFailScript.me.showpage();
 		}
 	}

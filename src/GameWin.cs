@@ -57,6 +57,7 @@ public class GameWin : MonoBehaviour {
 		iTween.MoveTo(home_btn.gameObject,iTween.Hash("y",0.24f,"time",0.8f,"delay",1.9f,"easeType","easeOutExpo"));
 		iTween.MoveTo(moregames_btn.gameObject,iTween.Hash("y",0.24f,"time",0.8f,"delay",1.6f,"easeType","easeOutExpo"));
 		iTween.MoveTo(score_t.gameObject,iTween.Hash("x",0.55f,"time",0.8f,"delay",1.3f,"easeType","easeOutExpo"));
+		iTween.MoveTo(total_t.gameObject,iTween.Hash("x",0.55f,"time",0.8f,"delay",1.3f,"easeType","easeOutExpo"));
 
 		pageenabled=true;
 		
@@ -71,6 +72,7 @@ public class GameWin : MonoBehaviour {
 		
 		//main page texts
 		score_t.text = ""+GameController.score;
+		total_t.text = ""+GameController.totalscore;
 	}
 	
 	void Update()
@@ -86,6 +88,7 @@ public class GameWin : MonoBehaviour {
 				
 				if((moregames_btn.GetScreenRect()).Contains(Input.mousePosition))
 				{
+					GameConfigs.mee.ShowMoreGames();
 				}
 			}
 		}

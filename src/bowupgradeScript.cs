@@ -600,6 +600,7 @@ public class bowupgradeScript : MonoBehaviour {
 			
 			if (moregames_btn.GetScreenRect().Contains( Input.mousePosition ) ) {
 				Debug.Log("more games");
+				GameConfigs.mee.ShowMoreGames();
 			}
 		}
 	}
@@ -643,6 +644,7 @@ public class bowupgradeScript : MonoBehaviour {
 			TransparentBG.gameObject.SetActive(true);
 			// Bow 1 needs no balance check because it is always owned.
 			statustext.text = "SELECTED";
+			showbutton ("equiped");
 			BowSwitcher.currentBow = 1;
 		}
 		

@@ -125,6 +125,7 @@ public class menuPageNew : MonoBehaviour {
 			if(moregames_btn.GetScreenRect().Contains(Input.mousePosition))
 			{
 				print("moregames button");
+				GameConfigs.mee.ShowMoreGames();
 			}
 			
 			

@@ -28,7 +28,7 @@ public class onbtnclick : MonoBehaviour {
 		else if(name == "more")
 		{
 			Debug.Log ("in more btn");
-			Application.OpenURL("");
+			GameConfigs.mee.ShowMoreGames();
 		}
 		
 		else if(name == "Store")
@@ -87,6 +87,7 @@ public class onbtnclick : MonoBehaviour {
 		else if(name == "restore")
 		{  
 			Debug.Log ("in restore btn");
+			Prime31.GoogleIAB.queryInventory(new string[] { "com.svg.archery.noads", "com.svg.archery.unlocklevels", "com.svg.archery.unlockbows", "com.svg.archery.unlockall" });
 		}
 		
 	}

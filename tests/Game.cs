@@ -16,6 +16,9 @@ public abstract class Game : IDisposable
 
 	protected StringWriter log = new StringWriter();
 
+	// What GameConfigs.ShowMoreGames logs.
+	protected const string moreGames = "OpenURL https://play.google.com/store/apps/developer?id=Sample+Studio";
+
 	protected Game()
 	{
 		Console.SetOut(log);

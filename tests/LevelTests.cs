@@ -43,13 +43,21 @@ public class LevelTests : Game
 		open("upgrade", 1.5f);
 		tap("nextbtn");
 		Host.run(10.5f);
+		var black = GameObject.Find("lc_bg_black").guiTexture;
+		Assert.Equal(0, black.color.a);
 		GameController.score = 70;
 		meet(2, 1);
 		Assert.Equal(100 + 70 + (60 - 10) * 20, PlayerPrefs.GetInt("archeryscore"));
 		Assert.Equal(50 + 70, PlayerPrefs.GetInt("archerymoney"));
 		Assert.Equal(2, PlayerPrefs.GetInt("archerylocks"));
 		Assert.Equal("70", GameObject.Find("score_text").guiText.text);
+		var total = GameObject.Find("totalscore_text");
+		Assert.Equal("" + PlayerPrefs.GetInt("archeryscore"), total.guiText.text);
 		Host.run(3);
+		Assert.Equal(0.5f, black.color.a);
+		Assert.Equal(0.55f, total.transform.position.x);
+		tap("moregames_btn");
+		Assert.Contains(moreGames, log.ToString());
 		tap(GameObject.Find("GameWin").transform.FindChild("home_btn").gameObject);
 		Assert.Equal("menupage", Host.scene);
 	}
@@ -91,6 +99,7 @@ public class LevelTests : Game
 	[Fact]
 	public void a_survival_level_ends_on_the_bonus_page_which_opens_the_next_level_in_the_shop()
 	{
+		boot();
 		PlayerPrefs.SetInt("archerylocks", 4);
 		play(4, 1);
 		GameController.score = 30;
@@ -104,6 +113,15 @@ public class LevelTests : Game
 		Assert.Equal(5, PlayerPrefs.GetInt("archerylocks"));
 		Assert.Equal("upgrade", Host.scene);
 		Assert.Equal(5, GameController.leveltoload);
+
+		// Retry after a time-out replays the level that was played.
+		Host.run(1.5f);
+		tap("nextbtn");
+		Host.run(61);
+		Assert.Equal("fail", Host.scene);
+		Host.run(1.6f);
+		tap("Retry");
+		Assert.Equal("level5", Host.scene);
 	}
 
 	[Fact]
@@ -122,10 +140,11 @@ public class LevelTests : Game
 	public void time_running_out_opens_the_fail_page_which_retries_the_level()
 	{
 		boot();
-		PlayerPrefs.SetInt("CurrentLevel", 2);
 		play(2, 59.5f);
 		Assert.Equal("level2", Host.scene);
+		var sounds = GameObject.Find("soundcontroller").GetComponent<AudioSource>();
 		Host.run(1);
+		Assert.Equal("levelfail", sounds.clip.name);
 		Assert.Equal("fail", Host.scene);
 		Host.run(1.6f);
 		tap("Retry");
@@ -153,8 +172,12 @@ public class LevelTests : Game
 
 		var beep = GameObject.Find("beep").GetComponent<AudioSource>();
 		Assert.True(beep.isPlaying);
+		var music = GameObject.Find("soundcontrollerBG").GetComponent<AudioSource>();
+		Assert.True(music.isPlaying);
+		Assert.Equal("soundbg", music.clip.name);
 		meet(2, 1);
 		Assert.False(beep.isPlaying);
+		Assert.Equal("levelcomplete", sounds.audio.clip.name);
 
 		boot();
 		var loop = GameObject.Find("MenuSounds").GetComponent<AudioSource>();

@@ -49,11 +49,15 @@ public class MenuTests : Game
 			tap(button);
 			Assert.Equal(scene, Host.scene);
 		}
+		open("menupage", 0.1f);
+		tap("more");
+		Assert.Contains(moreGames, log.ToString());
 	}
 
 	[Fact]
 	public void gui_menus_open_play_and_settings_and_start_their_particles()
 	{
+		boot();
 		foreach(var menu in new[] { "MenuScript", "menuScriptNSR", "menuPageNew" })
 		{
 			open(menu, 1.8f);
@@ -63,6 +67,11 @@ public class MenuTests : Game
 			{
 				Assert.Null(particles);
 				Assert.NotNull(GameObject.Find("particles"));
+			}
+			else
+			{
+				tap("moregames_btn");
+				Assert.Contains(moreGames, log.ToString());
 			}
 			tap("play_btn");
 			Assert.Equal("chapterselection", Host.scene);
@@ -117,6 +126,12 @@ public class MenuTests : Game
 			Assert.Equal(1, PlayerPrefs.GetInt("NoAdsBuy"));
 			Assert.Equal(1, PlayerPrefs.GetInt("bow6buy"));
 			Assert.False(PlayerPrefs.HasKey("archerylocks"));
+
+			// Restore in the store grants what was bought since.
+			GoogleIAB.owned.Add(new GooglePurchase { productId = "com.svg.archery.unlocklevels" });
+			open("store", 1.5f);
+			tap("restore");
+			Assert.Equal(15, PlayerPrefs.GetInt("archerylocks"));
 		}
 		finally
 		{

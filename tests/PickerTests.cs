@@ -23,6 +23,10 @@ public class PickerTests : Game
 			Host.moveTo(icon.x + 100 - 200 * x, 300);
 		Host.releaseAt();
 		Assert.Equal(-1.894f, strip.position.x);
+		// Each lock sits on its icon and moves with it.
+		var lockRect = GameObject.Find("lock16").guiTexture.GetScreenRect();
+		icon = GameObject.Find("icon16").guiTexture.GetScreenRect();
+		Assert.Equal((icon.x, icon.y), (lockRect.x, lockRect.y));
 		Host.pressAt(600, 300);
 		Host.moveTo(1280, 300);
 		Host.releaseAt();
@@ -87,6 +91,8 @@ public class PickerTests : Game
 		tap("boww1");
 		tap("equip");
 		Assert.Equal(1, BowSwitcher.currentBow);
+		Assert.NotNull(GameObject.Find("equiped"));
+		Assert.Null(GameObject.Find("equip"));
 		tap("boww2");
 		tap("equip");
 		Assert.Equal("SELECTED", status.text);
@@ -96,6 +102,8 @@ public class PickerTests : Game
 		tap("nextbtn");
 		Assert.Equal("level7", Host.scene);
 		open("upgrade", 1.5f);
+		tap("moregames_btn");
+		Assert.Contains(moreGames, log.ToString());
 		tap("homebtn");
 		Assert.Equal("menupage", Host.scene);
 	}

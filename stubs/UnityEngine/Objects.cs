@@ -154,10 +154,36 @@ namespace UnityEngine
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Quaternion rotation = Quaternion.identity;
 
+		// As in Unity, rotation aside: the parent's position plus its world scale times localPosition.
+		// Under a zero scale that local coordinate is 0.
 		public Vector3 position
 		{
-			get { return up == null ? localPosition : up.position + localPosition; }
-			set { localPosition = up == null ? value : value - up.position; }
+			get
+			{
+				if(up == null)
+					return localPosition;
+				Vector3 p = up.position, s = up.worldScale;
+				return new Vector3(p.x + s.x * localPosition.x, p.y + s.y * localPosition.y, p.z + s.z * localPosition.z);
+			}
+			set
+			{
+				if(up == null)
+				{
+					localPosition = value;
+					return;
+				}
+				Vector3 d = value - up.position, s = up.worldScale;
+				localPosition = new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
+			}
+		}
+
+		Vector3 worldScale
+		{
+			get
+			{
+				var s = up == null ? new Vector3(1, 1, 1) : up.worldScale;
+				return new Vector3(s.x * localScale.x, s.y * localScale.y, s.z * localScale.z);
+			}
 		}
 
 		// The world position stays where it was.
