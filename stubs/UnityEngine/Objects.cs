@@ -162,8 +162,7 @@ namespace UnityEngine
 			{
 				if(up == null)
 					return localPosition;
-				Vector3 p = up.position, s = up.worldScale;
-				return new Vector3(p.x + s.x * localPosition.x, p.y + s.y * localPosition.y, p.z + s.z * localPosition.z);
+				return up.position + scaled(up.worldScale, localPosition);
 			}
 			set
 			{
@@ -177,14 +176,9 @@ namespace UnityEngine
 			}
 		}
 
-		Vector3 worldScale
-		{
-			get
-			{
-				var s = up == null ? new Vector3(1, 1, 1) : up.worldScale;
-				return new Vector3(s.x * localScale.x, s.y * localScale.y, s.z * localScale.z);
-			}
-		}
+		Vector3 worldScale { get { return up == null ? localScale : scaled(up.worldScale, localScale); } }
+
+		static Vector3 scaled(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 
 		// The world position stays where it was.
 		public Transform parent
