@@ -710,8 +710,8 @@ public class Chapterselection : MonoBehaviour {
 					Application.LoadLevel("upgrade");
 				}
 				if(clickedon=="icon16" && !locks[15]){
-					PlayerPrefs.SetInt("CurrentLevel", 15);
-					GameController.leveltoload=15;
+					PlayerPrefs.SetInt("CurrentLevel", 16);
+					GameController.leveltoload=16;
 					Application.LoadLevel("upgrade");
 				}
 			

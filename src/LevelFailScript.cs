@@ -46,7 +46,6 @@ public class LevelFailScript : MonoBehaviour {
 	public void showpage()
 	{
 		beepcontrol.obj.stopBeepSound();
-		Application.LoadLevel("fail");
 		GameController.gamePaused=true;
 
 		iTween.FadeTo(blackbg.gameObject,iTween.Hash("alpha",0.5f,"time",1));
@@ -63,6 +62,7 @@ public class LevelFailScript : MonoBehaviour {
 	
 	void delayrunaction()
 	{
+		Application.LoadLevel("fail");
 	}
 	
 	void Update()

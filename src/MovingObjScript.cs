@@ -15,7 +15,7 @@ public class MovingObjScript : MonoBehaviour {
 			iTween.MoveTo(gameObject, iTween.Hash("x",endx,"time",speed,"easeType",iTween.EaseType.linear,"OnComplete","complete1"));
 
 		if(dir=="y")
-			iTween.MoveTo(gameObject, iTween.Hash("y",endy,"time",speed,"easeType",iTween.EaseType.linear,"OnComplete","complete4"));
+			iTween.MoveTo(gameObject, iTween.Hash("y",endy,"time",speed,"easeType",iTween.EaseType.linear,"OnComplete","complete3"));
 	}
 	
 	void complete1() 

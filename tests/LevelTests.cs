@@ -117,7 +117,7 @@ public class LevelTests : Game
 		// Retry after a time-out replays the level that was played.
 		Host.run(1.5f);
 		tap("nextbtn");
-		Host.run(61);
+		Host.run(63.5f);
 		Assert.Equal("fail", Host.scene);
 		Host.run(1.6f);
 		tap("Retry");
@@ -145,6 +145,12 @@ public class LevelTests : Game
 		var sounds = GameObject.Find("soundcontroller").GetComponent<AudioSource>();
 		Host.run(1);
 		Assert.Equal("levelfail", sounds.clip.name);
+		// The level's fail page plays over the level before the fail scene opens.
+		Assert.Equal("level2", Host.scene);
+		Host.run(1);
+		Assert.Equal("level2", Host.scene);
+		Assert.Equal(0.5f, GameObject.Find("lf_bg_black").guiTexture.color.a);
+		Host.run(1);
 		Assert.Equal("fail", Host.scene);
 		Host.run(1.6f);
 		tap("Retry");

@@ -45,6 +45,18 @@ public class PickerTests : Game
 		Assert.Equal(3, GameController.leveltoload);
 		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel"));
 
+		PlayerPrefs.SetInt("archerylocks", 16);
+		open("chapterselection", 1);
+		Host.pressAt(1200, 300);
+		for(int x = 0; x < 20; x++)
+			Host.moveTo(1200 - 200 * x, 300);
+		Host.releaseAt();
+		Host.run(1);
+		// Its visible part, at the screen's right edge.
+		tap(1230, 290);
+		Assert.Equal(16, GameController.leveltoload);
+		Assert.Equal(16, PlayerPrefs.GetInt("CurrentLevel"));
+
 		open("chapterselection", 1);
 		tap("backbtn");
 		Assert.Equal("menupage", Host.scene);
