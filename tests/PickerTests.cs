@@ -3,6 +3,15 @@ using Xunit;
 
 public class PickerTests : Game
 {
+	// Twenty moves of the given step along the icon row, far enough to reach a clamp.
+	static void drag(float from, float step)
+	{
+		Host.pressAt(from, 300);
+		for(int x = 0; x < 20; x++)
+			Host.moveTo(from + step * x, 300);
+		Host.releaseAt();
+	}
+
 	[Fact]
 	public void chapter_select_shows_locks_opens_unlocked_chapters_and_drags()
 	{
@@ -18,10 +27,7 @@ public class PickerTests : Game
 
 		var strip = GameObject.Find("slider").transform;
 		var icon = GameObject.Find("icon2").guiTexture.GetScreenRect();
-		Host.pressAt(icon.x + 100, 300);
-		for(int x = 0; x < 20; x++)
-			Host.moveTo(icon.x + 100 - 200 * x, 300);
-		Host.releaseAt();
+		drag(icon.x + 100, -200);
 		Assert.Equal(-1.894f, strip.position.x);
 		// Each lock sits on its icon and moves with it.
 		var lockRect = GameObject.Find("lock16").guiTexture.GetScreenRect();
@@ -34,10 +40,7 @@ public class PickerTests : Game
 		Assert.Equal("chapterselection", Host.scene);
 		Assert.InRange(strip.position.x, -1.894f, -1.2f);
 
-		Host.pressAt(600, 300);
-		for(int x = 0; x < 20; x++)
-			Host.moveTo(600 + 200 * x, 300);
-		Host.releaseAt();
+		drag(600, 200);
 		Host.run(1);
 		Assert.Equal(-0.034f, strip.position.x);
 		tap("icon3");
@@ -47,10 +50,7 @@ public class PickerTests : Game
 
 		PlayerPrefs.SetInt("archerylocks", 16);
 		open("chapterselection", 1);
-		Host.pressAt(1200, 300);
-		for(int x = 0; x < 20; x++)
-			Host.moveTo(1200 - 200 * x, 300);
-		Host.releaseAt();
+		drag(1200, -200);
 		Host.run(1);
 		// Its visible part, at the screen's right edge.
 		tap(1230, 290);
