@@ -31,9 +31,9 @@ public class GUIUtils : MonoBehaviour {
 		float pageresTempY=480.0f;//pixelInset page height (480f)
 
 
-		GUITexture button = GameObject.Find(""+buttonName).guiTexture;
-		float temp1 = button.gameObject.guiTexture.pixelInset.width;
-		float temp2 = button.gameObject.guiTexture.pixelInset.height;
+		GUITexture button = GameObject.Find(buttonName).guiTexture;
+		float temp1 = button.pixelInset.width;
+		float temp2 = button.pixelInset.height;
 		xfun(temp1,temp2);
 		xdashfun(temp1,pageresTempX,pageresTempY);
 		ydashfun(pageresTempY,xdashval);

@@ -49,11 +49,11 @@ public class MenuScript : MonoBehaviour {
 		menubg.transform.position=new Vector3(0,0,0);
 		
 		// Alpha starts at 0 so that the fade to 1 that follows is visible.
-		Color tempcolor=menubg.guiTexture.color;
+		Color tempcolor=menubg.color;
 		
 		tempcolor.a=0;
 		
-		menubg.guiTexture.color=tempcolor;
+		menubg.color=tempcolor;
 		
 		iTween.FadeTo (menubg.gameObject,iTween.Hash("alpha",1,"time",0.5f));
 		

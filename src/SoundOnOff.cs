@@ -49,24 +49,24 @@ public class SoundOnOff : MonoBehaviour {
 		// Any value other than "On", including a missing key, counts as sound off.
 		if (PlayerPrefs.GetString ("Sound") != "On") {
 			AudioListener.volume=0;
-			gameObject.transform.gameObject.GetComponent<SpriteRenderer>().sprite=OffTexture;	
+			gameObject.GetComponent<SpriteRenderer>().sprite=OffTexture;	
 		}
 		else{
 			AudioListener.volume=1;
-			gameObject.transform.gameObject.GetComponent<SpriteRenderer>().sprite=onTexture;
+			gameObject.GetComponent<SpriteRenderer>().sprite=onTexture;
 		
 		}
 	}
 	void SwitchSound(){
 		if (PlayerPrefs.GetString ("Sound") != "On") {
-			gameObject.transform.gameObject.GetComponent<SpriteRenderer>().sprite=onTexture;
+			gameObject.GetComponent<SpriteRenderer>().sprite=onTexture;
 			Debug.Log("On");
 		PlayerPrefs.SetString ("Sound","On");
 			AudioListener.volume=1;
 	}
 		else{
 			AudioListener.volume=0;
-			gameObject.transform.gameObject.GetComponent<SpriteRenderer>().sprite=OffTexture;
+			gameObject.GetComponent<SpriteRenderer>().sprite=OffTexture;
 			PlayerPrefs.SetString ("Sound","Off");
 			Debug.Log("Off");
 		}

@@ -78,7 +78,7 @@ public class menuPageNew : MonoBehaviour {
 		
 		
 		moregames_btn=GameObject.Find("moregames_btn").guiTexture;
-		moregames_btn=  GUIUtils.FindAndFit("moregames_btn").guiTexture;
+		moregames_btn=  GUIUtils.FindAndFit("moregames_btn");
 		
 		moregames_btn.transform.position = new Vector3(0.65f,-1,0.3f);
 		iTween.MoveTo(moregames_btn.gameObject,iTween.Hash("y",0.1,"time",0.5f,"easeType","easeOutExpo","delay",1.2f));

@@ -32,9 +32,9 @@ public class menuScriptNSR : MonoBehaviour {
 		menubg.transform.position = new Vector3(0,0,0);
 
 		// Alpha is set to 0 first so the fade runs from invisible to opaque.
-		Color c = menubg.guiTexture.color;
+		Color c = menubg.color;
 		c.a=0;
-		menubg.guiTexture.color = c;
+		menubg.color = c;
 		iTween.FadeTo(menubg.gameObject,iTween.Hash("alpha",1,"time",0.5f));
 		
 		title_archery=GameObject.Find("title_archery").guiTexture;
