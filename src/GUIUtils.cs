@@ -32,10 +32,10 @@ public class GUIUtils : MonoBehaviour {
 
 
 		GUITexture button = GameObject.Find(buttonName).guiTexture;
-		float temp1 = button.pixelInset.width;
-		float temp2 = button.pixelInset.height;
-		xfun(temp1,temp2);
-		xdashfun(temp1,pageresTempX,pageresTempY);
+		float insetwidth = button.pixelInset.width;
+		float insetheight = button.pixelInset.height;
+		xfun(insetwidth,insetheight);
+		xdashfun(insetwidth,pageresTempX,pageresTempY);
 		ydashfun(pageresTempY,xdashval);
 		zfun();
 		button.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
